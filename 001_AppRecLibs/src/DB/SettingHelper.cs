@@ -219,7 +219,7 @@ namespace AppRec.Libs.DB
                 using (var database = new Database())
                 {
                     // Deletes only the first matching row; other duplicate rows stay.
-                    var data = database.Connection.Table<ApplicationInfo>().FirstOrDefault(x => x.PackageName.Equals(packageName, StringComparison.OrdinalIgnoreCase));
+                    var data = database.Connection.Table<ApplicationInfo>().FirstOrDefault(x => x.PackageName.ToLower() == packageName.ToLower());
                     database.Connection.Delete(data);
                 }
             }

@@ -18,19 +18,15 @@ using Android.Graphics;
 using Android.Views;
 using AppRec.Libs.Web;
 using Microsoft.International.Converters.PinYinConverter;
-using PCLUntils.Networks;
 using PCLUntils.Objects;
-using PCLUntils.Strings;
 using FFImageLoading.Cache;
 using FFImageLoading.Work;
 using Android.Telephony;
 using Android.Content.Res;
 using Java.Util;
-using PCLUntils.HttpAbout;
 using Newtonsoft.Json;
 using AppRec.Libs.DB;
 using AppRec.Libs.Models;
-using AndroidSystem = Java.Lang.Runtime;
 using File = Java.IO.File;
 using Uri = Android.Net.Uri;
 using System.Linq;
@@ -123,6 +119,7 @@ namespace AppRec.Libs.Extensions
                     if (!file.CanonicalPath.StartsWith(context.CacheDir.CanonicalPath + File.Separator, StringComparison.Ordinal))
                         throw new Java.IO.IOException("Invalid file name");
 
+                    filepath = file.AbsolutePath;
                     using (var input = context.ContentResolver.OpenInputStream(contentUri))
                     {
                         using (var output = new Java.IO.FileOutputStream(file))
@@ -134,7 +131,6 @@ namespace AppRec.Libs.Extensions
                             var buffer = new byte[Java.Lang.Math.Min(input.Length, 1024 * 1024)];
                             while ((rid = input.Read(buffer)) > 0) output.Write(buffer, 0, rid);
 
-                            filepath = file.AbsolutePath;
                             // Returning here still runs the finally block, which measures and
                             // deletes the copy after parsing.
                             return context.PackageManager.GetPackageArchiveInfo(filepath, PackageInfoFlags.Activities | PackageInfoFlags.Services);
@@ -426,7 +422,7 @@ namespace AppRec.Libs.Extensions
             }
             catch (Exception exc)
             {
-                LogManager.Instance.LogError("ToByteArray", exc);
+                LogManager.Instance.LogError("ToBas64Code", exc);
             }
 
             return base64Code;

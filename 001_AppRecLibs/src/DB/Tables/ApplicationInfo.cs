@@ -17,6 +17,7 @@ namespace AppRec.Libs.DB.Tables
             PackageName = appItem.PackageName;
         }
 
+        [PrimaryKey, AutoIncrement]
         public int Id { get; set; }
 
         public string Json { get; set; }
