@@ -10,6 +10,9 @@ namespace JavaSide
 	{
 		internal static void Register (Dictionary<string, Func<JavaClass>> classes)
 		{
+			AndroidOs.Register (classes);
+			Aidl.Register (classes);
+			PrivilegedService.Register (classes);
 		}
 	}
 }

@@ -3,6 +3,7 @@
 // the peer's class, as the runtime does for managed subclasses; the plumbing is hidden from JSON
 // and has no public setter, so a peer can be serialised and stored like any plain object.
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Android.Runtime;
@@ -69,8 +70,9 @@ namespace Java.Lang
 				return peer;
 			}
 			Type type = null;
+			Type Bound (string javaName) => Vm.RegisteredTypes (javaName).Find (t => !t.IsAbstract && !t.IsInterface && typeof (T).IsAssignableFrom (t));
 			for (var c = o.Class; c != null && type == null; c = c.Super)
-				type = Vm.RegisteredTypes (c.Name).Find (t => !t.IsAbstract && !t.IsInterface && typeof (T).IsAssignableFrom (t));
+				type = Bound (c.Name) ?? c.Interfaces.Select (i => Bound (i.Name)).FirstOrDefault (t => t != null);
 			if (type == null && typeof (T).IsInterface) {
 				var invoker = typeof (T).GetCustomAttribute<RegisterAttribute> (false)?.Connector;
 				type = string.IsNullOrEmpty (invoker) ? null : typeof (T).Assembly.GetType (invoker.Replace ('/', '+'), true);
@@ -113,6 +115,7 @@ namespace Java.Lang
 	public class RuntimeException : Exception { public RuntimeException (string message) : base (message) { } }
 	public class NullPointerException : RuntimeException { public NullPointerException (string message) : base (message) { } }
 	public class IllegalArgumentException : RuntimeException { public IllegalArgumentException (string message) : base (message) { } }
+	public class IllegalThreadStateException : IllegalArgumentException { public IllegalThreadStateException (string message) : base (message) { } }
 	public class IllegalStateException : RuntimeException { public IllegalStateException (string message) : base (message) { } }
 	public class SecurityException : RuntimeException { public SecurityException (string message) : base (message) { } }
 	public class Error : Throwable { public Error (string message) : base (message) { } }

@@ -100,6 +100,8 @@ namespace StandIn
 
 		internal void Native (string key, Delegate native) => methods [key] = new JavaMethod { Key = key, Native = native };
 
+		internal bool Declares (string key) => methods.ContainsKey (key);
+
 		public JavaMethod Find (string key)
 		{
 			for (var c = this; c != null; c = c.Super)
@@ -195,7 +197,7 @@ namespace StandIn
 		static JavaClass FromManaged (string name)
 		{
 			var types = RegisteredTypes (name);
-			var type = types.FirstOrDefault (t => !t.IsInterface) ?? types.FirstOrDefault ();
+			var type = types.FirstOrDefault (t => t.IsInterface) ?? types.FirstOrDefault ();
 			if (type == null)
 				return null;
 			if (type.IsInterface)
@@ -250,7 +252,7 @@ namespace StandIn
 					if (reg?.Connector == null || reg.Connector.Length == 0 || !m.IsVirtual)
 						continue;
 					var impl = type.GetMethod (m.Name, all, null, m.GetParameters ().Select (p => p.ParameterType).ToArray (), null);
-					if (impl != null && impl.DeclaringType != m.DeclaringType && !IsBound (impl.DeclaringType) && cls.Find (reg.Name + "." + reg.Signature) == null)
+					if (impl != null && impl.DeclaringType != m.DeclaringType && !IsBound (impl.DeclaringType) && !cls.Declares (reg.Name + "." + reg.Signature))
 						cls.Native (reg.Name + "." + reg.Signature, Connect (reg.Connector, m.DeclaringType));
 				}
 			}
@@ -258,10 +260,10 @@ namespace StandIn
 				var map = type.GetInterfaceMap (iface);
 				for (int i = 0; i < map.InterfaceMethods.Length; i++) {
 					var reg = map.InterfaceMethods [i].GetCustomAttribute<RegisterAttribute> (false);
-					if (reg?.Connector == null || IsBound (map.TargetMethods [i].DeclaringType))
+					if (string.IsNullOrEmpty (reg?.Connector) || IsBound (map.TargetMethods [i].DeclaringType))
 						continue;
 					var key = reg.Name + "." + reg.Signature;
-					if (cls.Find (key)?.Native == null)
+					if (!cls.Declares (key))
 						cls.Native (key, Connect (reg.Connector, iface));
 				}
 			}
