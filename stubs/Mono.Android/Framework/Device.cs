@@ -49,6 +49,9 @@ namespace StandIn
 			Android.Content.Res.Resources.System.Configuration.Locale = Locale;
 		}
 
+		/// <summary>Creates a provider of the app, as the device does at start: its onCreate runs.</summary>
+		public static bool CreateProvider (ContentProvider provider) => (bool) Vm.Deref (provider.Handle).Call ("onCreate.()Z");
+
 		/// <summary>Installs a package; launcherActivity null means it has no launcher entry.</summary>
 		public static PackageInfo Install (string packageName, string label, long versionCode, Android.Graphics.Bitmap icon,
 			ApplicationInfoFlags flags = 0, bool enabled = true, string launcherActivity = null)

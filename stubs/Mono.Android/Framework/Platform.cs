@@ -131,7 +131,8 @@ namespace Android.Provider
 
 namespace Android.Database
 {
-	public interface ICursor
+	[Register ("android/database/Cursor", "", "")]
+	public interface ICursor : IJavaObject
 	{
 		bool MoveToFirst ();
 		int GetColumnIndexOrThrow (string columnName);

@@ -44,6 +44,9 @@ namespace StandIn
 		public static PrivilegedService Start (int version, int patchVersion = 0) => new PrivilegedService (version, patchVersion);
 
 		public IBinder Binder => Java.Lang.Object.GetObject<IBinder> (Vm.NewRef (service), JniHandleOwnership.TransferLocalRef);
+		/// <summary>Hands the binder to the app through its provider, as the device does.</summary>
+		public void SendBinder (Android.Content.ContentProvider provider) => ShizukuApi.SendBinder (Vm.Deref (provider.Handle), service);
+
 		public int Version { get; }
 		public int PatchVersion { get; }
 		/// <summary>Whether the app holds the permission now.</summary>
@@ -128,7 +131,11 @@ namespace StandIn
 
 		internal static void Register (Dictionary<string, Func<StandIn.JavaClass>> classes)
 		{
+			const string onTransact = "onTransact.(ILandroid/os/Parcel;Landroid/os/Parcel;I)Z";
 			classes [Name] = () => new JavaClass (Name, Vm.FindClass ("moe/shizuku/server/IShizukuService$Stub"))
+				// Transaction 1 hands a caller's transaction on to another binder, as the service.
+				.Method (onTransact, (self, a) => (int) a [0] == 1 ? ShizukuApi.OnTransactRemote (a)
+					: Vm.CallNonvirtual (self, Vm.FindClass ("moe/shizuku/server/IShizukuService$Stub"), onTransact, a))
 				.Method ("getVersion.()I", (self, a) => Of (self).Version)
 				.Method ("getUid.()I", (self, a) => (int) getuid ())
 				.Method ("getSELinuxContext.()Ljava/lang/String;", (self, a) => SELinuxContext () is string c ? new JavaString (c) : null)
@@ -200,7 +207,8 @@ namespace StandIn
 								return -1;
 							s.userServices [key] = running = new UserService { Binder = Vm.New ("android/os/Binder") };
 						}
-						running.Connections.Add ((JavaObject) a [0]);
+						if (!running.Connections.Contains ((JavaObject) a [0]))
+							running.Connections.Add ((JavaObject) a [0]);
 					}
 					((JavaObject) a [0]).Call ("connected.(Landroid/os/IBinder;)V", running.Binder);
 					return 0;

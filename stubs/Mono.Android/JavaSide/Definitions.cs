@@ -13,6 +13,7 @@ namespace JavaSide
 			AndroidOs.Register (classes);
 			Aidl.Register (classes);
 			PrivilegedService.Register (classes);
+			ShizukuApi.Register (classes);
 		}
 	}
 }

@@ -16,6 +16,5 @@ namespace System.Runtime.Versioning
 	}
 }
 
-delegate void _JniMarshal_PPLI_V (IntPtr jnienv, IntPtr klass, IntPtr p0, int p1);
 delegate int _JniMarshal_PP_I (IntPtr jnienv, IntPtr klass);
 delegate bool _JniMarshal_PP_Z (IntPtr jnienv, IntPtr klass);
