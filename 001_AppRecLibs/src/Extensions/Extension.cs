@@ -144,8 +144,9 @@ namespace AppRec.Libs.Extensions
             }
             finally
             {
-                // When no file was written, filepath is empty and the length and delete calls act
-                // on that empty path; any error there is ignored.
+                // filepath is set before the copy starts, so a copy that fails midway is deleted
+                // too. When no copy was started, filepath is empty and the length and delete calls
+                // act on that empty path; any error there is ignored.
                 try
                 {
                     File file = new Java.IO.File(filepath);
