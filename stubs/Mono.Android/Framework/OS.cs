@@ -1,7 +1,8 @@
 // Stand-in for Mono.Android's bindings of android.os binder types (IBinder, IInterface, Binder,
 // Parcel, Bundle, ParcelFileDescriptor, Parcelable) and java.io.FileDescriptor: bound the way the
 // real bindings are, so each call goes to the stand-in Java side (JavaSide/AndroidOs.cs). Parcel
-// and Bundle read and write the Java object's contents directly.
+// and Bundle read and write the Java object's contents directly. There are no file descriptors:
+// a ParcelFileDescriptor or FileDescriptor holds a stream, which ParcelFileDescriptor.Stream gives.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
