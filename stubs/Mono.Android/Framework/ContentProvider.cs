@@ -68,9 +68,9 @@ namespace Android.Content
 			=> GetObject<IServiceConnection> (jnienv, native__this, JniHandleOwnership.DoNotTransfer).OnServiceDisconnected (GetObject<ComponentName> (native_name, JniHandleOwnership.DoNotTransfer));
 
 		public void OnServiceConnected (ComponentName name, OS.IBinder service)
-			=> Vm.Call (Vm.Deref (Handle), "onServiceConnected.(Landroid/content/ComponentName;Landroid/os/IBinder;)V", Vm.Deref (name?.Handle ?? IntPtr.Zero), Vm.Deref (service?.Handle ?? IntPtr.Zero));
+			=> Vm.Call (Vm.Deref (Handle), "onServiceConnected.(Landroid/content/ComponentName;Landroid/os/IBinder;)V", Vm.Deref (name), Vm.Deref (service));
 
 		public void OnServiceDisconnected (ComponentName name)
-			=> Vm.Call (Vm.Deref (Handle), "onServiceDisconnected.(Landroid/content/ComponentName;)V", Vm.Deref (name?.Handle ?? IntPtr.Zero));
+			=> Vm.Call (Vm.Deref (Handle), "onServiceDisconnected.(Landroid/content/ComponentName;)V", Vm.Deref (name));
 	}
 }

@@ -81,31 +81,23 @@ namespace Android.OS
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
-		public unsafe string InterfaceDescriptor
-			=> JNIEnv.GetString (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("getInterfaceDescriptor.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
+		/// <summary>A call to the Java Binder's own implementation.</summary>
+		object Java (string key, params object [] args) => _members.InstanceMethods.Call (key, this, true, args);
 
-		public unsafe bool IsBinderAlive => (bool) Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "isBinderAlive.()Z");
+		public string InterfaceDescriptor => Vm.String (Java ("getInterfaceDescriptor.()Ljava/lang/String;"));
 
-		public unsafe bool PingBinder () => (bool) Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "pingBinder.()Z");
+		public bool IsBinderAlive => (bool) Java ("isBinderAlive.()Z");
 
-		public unsafe IInterface QueryLocalInterface (string descriptor)
-		{
-			var r = Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "queryLocalInterface.(Ljava/lang/String;)Landroid/os/IInterface;", new JavaString (descriptor));
-			return GetObject<IInterface> (Vm.NewRef (r as JavaObject), JniHandleOwnership.TransferLocalRef);
-		}
+		public bool PingBinder () => (bool) Java ("pingBinder.()Z");
 
-		public unsafe void AttachInterface (IInterface owner, string descriptor)
-			=> Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "attachInterface.(Landroid/os/IInterface;Ljava/lang/String;)V", Vm.Deref (owner?.Handle ?? IntPtr.Zero), new JavaString (descriptor));
+		public IInterface QueryLocalInterface (string descriptor)
+			=> GetObject<IInterface> (Vm.NewRef (Java ("queryLocalInterface.(Ljava/lang/String;)Landroid/os/IInterface;", new JavaString (descriptor)) as JavaObject), JniHandleOwnership.TransferLocalRef);
 
-		public unsafe bool Transact (int code, Parcel data, Parcel reply, [GeneratedEnum] TransactionFlags flags)
-		{
-			JniArgumentValue* args = stackalloc JniArgumentValue [4];
-			args [0] = new JniArgumentValue (code);
-			args [1] = new JniArgumentValue (data?.Handle ?? IntPtr.Zero);
-			args [2] = new JniArgumentValue (reply?.Handle ?? IntPtr.Zero);
-			args [3] = new JniArgumentValue ((int) flags);
-			return (bool) Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "transact.(ILandroid/os/Parcel;Landroid/os/Parcel;I)Z", Vm.Arguments ("transact.(ILandroid/os/Parcel;Landroid/os/Parcel;I)Z", (long*) args));
-		}
+		public void AttachInterface (IInterface owner, string descriptor)
+			=> Java ("attachInterface.(Landroid/os/IInterface;Ljava/lang/String;)V", Vm.Deref (owner), new JavaString (descriptor));
+
+		public bool Transact (int code, Parcel data, Parcel reply, [GeneratedEnum] TransactionFlags flags)
+			=> (bool) Java ("transact.(ILandroid/os/Parcel;Landroid/os/Parcel;I)Z", code, Vm.Deref (data), Vm.Deref (reply), (int) flags);
 
 		static Delegate GetOnTransact_ILandroid_os_Parcel_Landroid_os_Parcel_IHandler ()
 			=> cb_onTransact ??= JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, int, IntPtr, IntPtr, int, bool>) n_OnTransact);
@@ -125,11 +117,11 @@ namespace Android.OS
 			return _members.InstanceMethods.InvokeVirtualBooleanMethod ("onTransact.(ILandroid/os/Parcel;Landroid/os/Parcel;I)Z", this, args);
 		}
 
-		public unsafe void LinkToDeath (IBinderDeathRecipient recipient, int flags)
-			=> Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "linkToDeath.(Landroid/os/IBinder$DeathRecipient;I)V", Vm.Deref (recipient?.Handle ?? IntPtr.Zero), flags);
+		public void LinkToDeath (IBinderDeathRecipient recipient, int flags)
+			=> Java ("linkToDeath.(Landroid/os/IBinder$DeathRecipient;I)V", Vm.Deref (recipient), flags);
 
-		public unsafe bool UnlinkToDeath (IBinderDeathRecipient recipient, int flags)
-			=> (bool) Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "unlinkToDeath.(Landroid/os/IBinder$DeathRecipient;I)Z", Vm.Deref (recipient?.Handle ?? IntPtr.Zero), flags);
+		public bool UnlinkToDeath (IBinderDeathRecipient recipient, int flags)
+			=> (bool) Java ("unlinkToDeath.(Landroid/os/IBinder$DeathRecipient;I)Z", Vm.Deref (recipient), flags);
 
 		static Delegate GetDump_Ljava_io_FileDescriptor_arrayLjava_lang_String_Handler ()
 			=> cb_dump ??= JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_Dump);
@@ -139,17 +131,11 @@ namespace Android.OS
 				(string []) JNIEnv.GetArray (native_args, JniHandleOwnership.DoNotTransfer, typeof (string)));
 
 		[Register ("dump", "(Ljava/io/FileDescriptor;[Ljava/lang/String;)V", "GetDump_Ljava_io_FileDescriptor_arrayLjava_lang_String_Handler")]
-		public virtual unsafe void Dump (Java.IO.FileDescriptor fd, string [] args)
-		{
-			var key = "dump.(Ljava/io/FileDescriptor;[Ljava/lang/String;)V";
-			if (GetType () == ThresholdType)
-				Vm.Call (Vm.Deref (Handle), key, Vm.Deref (fd?.Handle ?? IntPtr.Zero), JavaArray.Of (args));
-			else
-				Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, key, Vm.Deref (fd?.Handle ?? IntPtr.Zero), JavaArray.Of (args));
-		}
+		public virtual void Dump (Java.IO.FileDescriptor fd, string [] args)
+			=> _members.InstanceMethods.Call ("dump.(Ljava/io/FileDescriptor;[Ljava/lang/String;)V", this, false, Vm.Deref (fd), JavaArray.Of (args));
 
 		public void DumpAsync (Java.IO.FileDescriptor fd, string [] args)
-			=> Vm.CallNonvirtual (Vm.Deref (Handle), _members.JniPeerType.Class, "dumpAsync.(Ljava/io/FileDescriptor;[Ljava/lang/String;)V", Vm.Deref (fd?.Handle ?? IntPtr.Zero), JavaArray.Of (args));
+			=> Java ("dumpAsync.(Ljava/io/FileDescriptor;[Ljava/lang/String;)V", Vm.Deref (fd), JavaArray.Of (args));
 	}
 
 	/// <summary>A parcel holds values in order; a read takes the next one.</summary>
@@ -176,7 +162,7 @@ namespace Android.OS
 		public long ReadLong () => (long) (Data.Read () ?? 0L);
 		public void WriteString (string val) => Data.Write (val);
 		public string ReadString () => (string) Data.Read ();
-		public void WriteStrongBinder (IBinder val) => Data.Write (Vm.Deref (val?.Handle ?? IntPtr.Zero));
+		public void WriteStrongBinder (IBinder val) => Data.Write (Vm.Deref (val));
 		public IBinder ReadStrongBinder () => GetObject<IBinder> (Vm.NewRef ((JavaObject) Data.Read ()), JniHandleOwnership.TransferLocalRef);
 		public void WriteNoException () => Data.Write (null);
 		public void ReadException () => Data.ReadException ();
@@ -201,7 +187,7 @@ namespace Android.OS
 		public string GetString (string key) => Get (key) as string;
 		public void PutString (string key, string value) => Put (key, value);
 		public IBinder GetBinder (string key) => GetObject<IBinder> (Vm.NewRef (Get (key) as JavaObject), JniHandleOwnership.TransferLocalRef);
-		public void PutBinder (string key, IBinder value) => Put (key, Vm.Deref (value?.Handle ?? IntPtr.Zero));
+		public void PutBinder (string key, IBinder value) => Put (key, Vm.Deref (value));
 	}
 
 	/// <summary>A stream of the device, such as a process's standard input or output.</summary>
@@ -233,7 +219,7 @@ namespace Android.OS
 
 		public Java.Lang.Object CreateFromParcel (Parcel source)
 		{
-			var created = Vm.Call (Vm.Deref (Handle), "createFromParcel.(Landroid/os/Parcel;)Ljava/lang/Object;", Vm.Deref (source?.Handle ?? IntPtr.Zero));
+			var created = Vm.Call (Vm.Deref (Handle), "createFromParcel.(Landroid/os/Parcel;)Ljava/lang/Object;", Vm.Deref (source));
 			return GetObject<Java.Lang.Object> (Vm.NewRef (created as JavaObject), JniHandleOwnership.TransferLocalRef);
 		}
 	}

@@ -80,12 +80,14 @@ namespace Java.Interop
 		}
 
 		object Invoke (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters, bool nonvirtual)
+			=> Call (encodedMember, self, nonvirtual, Vm.Arguments (encodedMember, (long*) parameters));
+
+		/// <summary>As the runtime does: a call from a managed subclass (its type is not the
+		/// threshold type) goes to the Java implementation of the declaring class, so an override
+		/// that calls base does not come back to itself.</summary>
+		internal object Call (string encodedMember, IJavaPeerable self, bool nonvirtual, params object [] args)
 		{
 			var o = Vm.Deref (self.PeerReference.Handle);
-			var args = Vm.Arguments (encodedMember, (long*) parameters);
-			// As the runtime does: a call from a managed subclass (its type is not the threshold
-			// type) goes to the Java implementation of the declaring class, so an override that
-			// calls base does not come back to itself.
 			if (nonvirtual || (self is Java.Lang.Object peer && peer.GetType () != peer.ThresholdTypeOf))
 				return Vm.CallNonvirtual (o, members.Class, encodedMember, args);
 			return Vm.Call (o, encodedMember, args);

@@ -167,6 +167,9 @@ namespace StandIn
 			return o;
 		}
 
+		/// <summary>The Java object of a peer, or null.</summary>
+		public static JavaObject Deref (IJavaObject peer) => Deref (peer?.Handle ?? IntPtr.Zero);
+
 		public static void DeleteRef (IntPtr handle)
 		{
 			if (handle != IntPtr.Zero)
@@ -249,7 +252,7 @@ namespace StandIn
 			for (var bound = type.BaseType; bound != null && bound != typeof (Java.Lang.Object); bound = bound.BaseType) {
 				foreach (var m in bound.GetMethods (all | BindingFlags.DeclaredOnly)) {
 					var reg = m.GetCustomAttribute<RegisterAttribute> (false);
-					if (reg?.Connector == null || reg.Connector.Length == 0 || !m.IsVirtual)
+					if (string.IsNullOrEmpty (reg?.Connector) || !m.IsVirtual)
 						continue;
 					var impl = type.GetMethod (m.Name, all, null, m.GetParameters ().Select (p => p.ParameterType).ToArray (), null);
 					if (impl != null && impl.DeclaringType != m.DeclaringType && !IsBound (impl.DeclaringType) && !cls.Declares (reg.Name + "." + reg.Signature))
@@ -431,9 +434,6 @@ namespace StandIn
 			}
 			return args;
 		}
-
-		/// <summary>Hands a Java value back to managed code: references become new local handles.</summary>
-		public static object ToManaged (object value) => value is JavaObject o ? NewRef (o) : value;
 
 		public static string String (object value) => (value as JavaString)?.Value;
 	}
