@@ -174,7 +174,7 @@ namespace Android.OS
 		internal Bundle (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		public Bundle () { }
 
-		Dictionary<string, object> Map => (Dictionary<string, object>) Vm.Deref (Handle).State;
+		Dictionary<string, object> Map => BundleData.Of (Vm.Deref (Handle));
 
 		object Get (string key) { lock (Map) return Map.TryGetValue (key, out var v) ? v : null; }
 		void Put (string key, object value) { lock (Map) Map [key] = value; }

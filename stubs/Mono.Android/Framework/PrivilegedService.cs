@@ -76,28 +76,17 @@ namespace StandIn
 
 		static Process ProcessOf (JavaObject self) => (Process) self.Fields ["process"];
 
-		static JavaObject MakeBundle (params (string Key, object Value) [] entries)
-		{
-			var bundle = Vm.New ("android/os/Bundle");
-			var map = (Dictionary<string, object>) bundle.State;
-			foreach (var (key, value) in entries)
-				map [key] = value;
-			return bundle;
-		}
-
-		static object Get (object bundle, string key) => bundle is JavaObject b && ((Dictionary<string, object>) b.State).TryGetValue (key, out var v) ? v : null;
-
 		void DispatchResult (int requestCode)
 		{
 			foreach (var app in applications.ToArray ())
-				app.Call ("dispatchRequestPermissionResult.(ILandroid/os/Bundle;)V", requestCode, MakeBundle ((Allowed, Granted), ("shizuku:request-permission-reply-is-onetime", false)));
+				app.Call ("dispatchRequestPermissionResult.(ILandroid/os/Bundle;)V", requestCode, BundleData.New ((Allowed, Granted), ("shizuku:request-permission-reply-is-onetime", false)));
 		}
 
 		/// <summary>A user service is known by its component and tag.</summary>
 		static string UserServiceKey (object options)
 		{
-			var component = (Get (options, "shizuku:user-service-arg-component") as JavaObject)?.Peer as Android.Content.ComponentName;
-			return $"{component?.PackageName}/{component?.ClassName}:{Get (options, "shizuku:user-service-arg-tag")}";
+			var component = (BundleData.Get (options, "shizuku:user-service-arg-component") as JavaObject)?.Peer as Android.Content.ComponentName;
+			return $"{component?.PackageName}/{component?.ClassName}:{BundleData.Get (options, "shizuku:user-service-arg-tag")}";
 		}
 
 		static JavaObject Run (string [] command, string [] environment, string directory)
@@ -150,7 +139,7 @@ namespace StandIn
 				})
 				.Method ("dispatchPermissionConfirmationResult.(IIILandroid/os/Bundle;)V", (self, a) => {
 					var s = Of (self);
-					s.Granted = Get (a [3], Allowed) is bool allowed && allowed;
+					s.Granted = BundleData.Get (a [3], Allowed) is bool allowed && allowed;
 					s.DispatchResult ((int) a [2]);
 					return null;
 				})
@@ -159,7 +148,7 @@ namespace StandIn
 					var app = (JavaObject) a [0];
 					lock (s.applications)
 						s.applications.Add (app);
-					app.Call ("bindApplication.(Landroid/os/Bundle;)V", MakeBundle (
+					app.Call ("bindApplication.(Landroid/os/Bundle;)V", BundleData.New (
 						("shizuku:attach-reply-uid", (int) getuid ()),
 						("shizuku:attach-reply-version", s.Version),
 						("shizuku:attach-reply-patch-version", s.PatchVersion),
@@ -203,7 +192,7 @@ namespace StandIn
 					UserService running;
 					lock (s.userServices) {
 						if (!s.userServices.TryGetValue (key, out running)) {
-							if (Get (a [1], "shizuku:user-service-arg-no-create") is bool noCreate && noCreate)
+							if (BundleData.Get (a [1], "shizuku:user-service-arg-no-create") is bool noCreate && noCreate)
 								return -1;
 							s.userServices [key] = running = new UserService { Binder = Vm.New ("android/os/Binder") };
 						}

@@ -2,6 +2,7 @@
 // java.io.FileDescriptor: written from the calls the bindings make.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using StandIn;
 
@@ -43,7 +44,33 @@ namespace JavaSide
 				throw e;
 		}
 
+		/// <summary>Writes the values of another parcel from offset on, as appendFrom does.</summary>
+		public void AppendFrom (ParcelData other, int offset)
+		{
+			object [] values;
+			lock (other.Values)
+				values = other.Values.Skip (offset).ToArray ();
+			foreach (var v in values)
+				Write (v);
+		}
+
 		public static ParcelData Of (object parcel) => (ParcelData) ((JavaObject) parcel)?.State;
+	}
+
+	/// <summary>The contents of a Bundle: values by key.</summary>
+	public static class BundleData
+	{
+		public static Dictionary<string, object> Of (object bundle) => (Dictionary<string, object>) ((JavaObject) bundle)?.State;
+
+		public static object Get (object bundle, string key) => Of (bundle) is var map && map != null && map.TryGetValue (key, out var v) ? v : null;
+
+		public static JavaObject New (params (string Key, object Value) [] entries)
+		{
+			var bundle = Vm.New ("android/os/Bundle");
+			foreach (var (key, value) in entries)
+				Of (bundle) [key] = value;
+			return bundle;
+		}
 	}
 
 	public sealed class BinderState

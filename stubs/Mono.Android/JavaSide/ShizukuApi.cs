@@ -78,24 +78,19 @@ namespace JavaSide
 			Notify (state.ReceivedListeners, "onBinderReceived.()V");
 		}
 
-		static object BundleValue (object bundle, string key)
-			=> bundle is JavaObject b && ((Dictionary<string, object>) b.State).TryGetValue (key, out var v) ? v : null;
-
 		/// <summary>The options the service knows a user service by.</summary>
 		static JavaObject Options (object args, bool noCreate)
 		{
 			var a = (Dictionary<string, object>) ((JavaObject) args).State;
 			var component = (a ["component"] as JavaObject)?.Peer as Android.Content.ComponentName;
-			var options = Vm.New ("android/os/Bundle");
-			var map = (Dictionary<string, object>) options.State;
-			map ["shizuku:user-service-arg-component"] = a ["component"];
-			map ["shizuku:user-service-arg-tag"] = a ["tag"] ?? component?.ClassName;
-			map ["shizuku:user-service-arg-version-code"] = a ["version"];
-			map ["shizuku:user-service-arg-daemon"] = a ["daemon"];
-			map ["shizuku:user-service-arg-debuggable"] = a ["debuggable"];
-			map ["shizuku:user-service-arg-process-name"] = $"{component?.PackageName}:{a ["suffix"] ?? "p"}";
-			map ["shizuku:user-service-arg-no-create"] = noCreate;
-			return options;
+			return BundleData.New (
+				("shizuku:user-service-arg-component", a ["component"]),
+				("shizuku:user-service-arg-tag", a ["tag"] ?? component?.ClassName),
+				("shizuku:user-service-arg-version-code", a ["version"]),
+				("shizuku:user-service-arg-daemon", a ["daemon"]),
+				("shizuku:user-service-arg-debuggable", a ["debuggable"]),
+				("shizuku:user-service-arg-process-name", $"{component?.PackageName}:{a ["suffix"] ?? "p"}"),
+				("shizuku:user-service-arg-no-create", noCreate));
 		}
 
 		/// <summary>The service-side connection that stands for an app's ServiceConnection.</summary>
@@ -184,12 +179,12 @@ namespace JavaSide
 
 			classes ["lorvavel/shizuku/Shizuku$Application"] = () => new JavaClass ("lorvavel/shizuku/Shizuku$Application", Vm.FindClass ("moe/shizuku/server/IShizukuApplication$Stub"))
 				.Method ("bindApplication.(Landroid/os/Bundle;)V", (self, a) => {
-					state.PatchVersion = BundleValue (a [0], "shizuku:attach-reply-patch-version") as int? ?? 0;
-					state.Granted = BundleValue (a [0], "shizuku:attach-reply-permission-granted") as bool? ?? false;
+					state.PatchVersion = BundleData.Get (a [0], "shizuku:attach-reply-patch-version") as int? ?? 0;
+					state.Granted = BundleData.Get (a [0], "shizuku:attach-reply-permission-granted") as bool? ?? false;
 					return null;
 				})
 				.Method ("dispatchRequestPermissionResult.(ILandroid/os/Bundle;)V", (self, a) => {
-					state.Granted = BundleValue (a [1], "shizuku:request-permission-reply-allowed") as bool? ?? false;
+					state.Granted = BundleData.Get (a [1], "shizuku:request-permission-reply-allowed") as bool? ?? false;
 					Notify (state.ResultListeners, "onRequestPermissionResult.(II)V", a [0], state.Granted ? 0 : -1);
 					return null;
 				})
@@ -239,9 +234,7 @@ namespace JavaSide
 						values.Write (a [0]);
 						values.Write (a [3]);
 						if (ParcelData.Of (a [1]) is ParcelData original)
-							lock (original.Values)
-								foreach (var v in original.Values)
-									values.Write (v);
+							values.AppendFrom (original, 0);
 						Vm.CallStatic (Vm.FindClass ("lorvavel/shizuku/Shizuku"), "transactRemote.(Landroid/os/Parcel;Landroid/os/Parcel;I)V", data, a [2], 0);
 						return true;
 					});
@@ -260,12 +253,11 @@ namespace JavaSide
 					return true;
 				})
 				.Method ("call.(Ljava/lang/String;Ljava/lang/String;Landroid/os/Bundle;)Landroid/os/Bundle;", (self, a) => {
-					var reply = Vm.New ("android/os/Bundle");
-					if (Vm.String (a [0]) == "sendBinder" && BundleValue (a [2], ProviderBinderKey) is JavaObject container)
+					if (Vm.String (a [0]) == "sendBinder" && BundleData.Get (a [2], ProviderBinderKey) is JavaObject container)
 						OnBinderReceived ((JavaObject) container.Fields ["binder"], Device.PackageName);
 					else if (Vm.String (a [0]) == "getBinder" && state.Binder != null)
-						((Dictionary<string, object>) reply.State) [ProviderBinderKey] = Container (state.Binder);
-					return reply;
+						return BundleData.New ((ProviderBinderKey, Container (state.Binder)));
+					return BundleData.New ();
 				})
 				.Static ("enableMultiProcessSupport.(Z)V", (self, a) => { state.MultiProcess = true; state.ProviderProcess = (bool) a [0]; return null; })
 				.Static ("setIsProviderProcess.(Z)V", (self, a) => { state.ProviderProcess = (bool) a [0]; return null; })
@@ -278,7 +270,7 @@ namespace JavaSide
 					lock (state.Providers)
 						provider = state.Providers.LastOrDefault ();
 					var reply = provider?.Call ("call.(Ljava/lang/String;Ljava/lang/String;Landroid/os/Bundle;)Landroid/os/Bundle;", new JavaString ("getBinder"), null, null);
-					if (BundleValue (reply, ProviderBinderKey) is JavaObject container) {
+					if (BundleData.Get (reply, ProviderBinderKey) is JavaObject container) {
 						state.Binder = null;
 						OnBinderReceived ((JavaObject) container.Fields ["binder"], ((a [0] as JavaObject)?.Peer as Android.Content.Context)?.PackageName);
 					}
@@ -317,19 +309,14 @@ namespace JavaSide
 			var code = (int) data.Read ();
 			var flags = (int) data.Read ();
 			var forwarded = Vm.New ("android/os/Parcel");
-			object value;
-			while (data.Position < data.Values.Count) {
-				value = data.Read ();
-				ParcelData.Of (forwarded).Write (value);
-			}
+			ParcelData.Of (forwarded).AppendFrom (data, data.Position);
 			return target.Call (Transact, code, forwarded, a [2], flags);
 		}
 
 		/// <summary>How the device hands its binder to the app: through the app's provider.</summary>
 		internal static void SendBinder (JavaObject provider, JavaObject binder)
 		{
-			var extras = Vm.New ("android/os/Bundle");
-			((Dictionary<string, object>) extras.State) [ProviderBinderKey] = Container (binder);
+			var extras = BundleData.New ((ProviderBinderKey, Container (binder)));
 			provider.Call ("call.(Ljava/lang/String;Ljava/lang/String;Landroid/os/Bundle;)Landroid/os/Bundle;", new JavaString ("sendBinder"), null, extras);
 		}
 	}
