@@ -132,7 +132,8 @@ namespace StandIn
 		static readonly object gate = new object ();
 		static readonly ConcurrentDictionary<long, string> methodIds = new ConcurrentDictionary<long, string> ();
 		static readonly ConcurrentDictionary<string, long> methodIdsByKey = new ConcurrentDictionary<string, long> ();
-		static Dictionary<string, List<Type>> registered;
+		static readonly Dictionary<string, List<Type>> registered = new Dictionary<string, List<Type>> ();
+		static readonly HashSet<Assembly> scanned = new HashSet<Assembly> ();
 		static int loads, loadsSeen = -1;
 
 		/// <summary>Java-side classes written in C#, by Java name.</summary>
@@ -287,22 +288,20 @@ namespace StandIn
 		internal static List<Type> RegisteredTypes (string javaName)
 		{
 			lock (gate) {
-				if (registered == null || loadsSeen != loads) {
+				// Only assemblies loaded since the last look are read.
+				if (loadsSeen != loads) {
 					loadsSeen = loads;
-					var map = new Dictionary<string, List<Type>> ();
-					foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic)) {
+					foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic && scanned.Add (a))) {
 						Type [] types;
 						try { types = asm.GetTypes (); } catch (ReflectionTypeLoadException e) { types = e.Types.Where (t => t != null).ToArray (); }
 						foreach (var t in types) {
 							var r = t.GetCustomAttribute<RegisterAttribute> (false);
 							if (r == null)
 								continue;
-							if (!map.TryGetValue (r.Name, out var list))
-								map [r.Name] = list = new List<Type> ();
-							list.Add (t);
+							// A list once handed out is not changed: a new one takes its place.
+							registered [r.Name] = registered.TryGetValue (r.Name, out var list) ? new List<Type> (list) { t } : new List<Type> { t };
 						}
 					}
-					registered = map;
 				}
 				return registered.TryGetValue (javaName, out var found) ? found : new List<Type> ();
 			}
