@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Lorvavel.Shizuku;
 using StandIn;
 
@@ -20,8 +19,6 @@ shizuku.RequestPermissionResult += (sender, e) => Console.WriteLine ($"Permissio
 Console.WriteLine ($"Permission before: {(Shizuku.CheckSelfPermission () == 0 ? "granted" : "denied")}");
 Shizuku.RequestPermission (1);
 
-var trace = Path.Combine (Path.GetTempPath (), $"shizuku-trace-{Guid.NewGuid ():N}.txt");
-Shizuku.NewProcess (new [] { "/bin/sh", "-c", $"echo \"ran as uid $(id -u) in $PWD\" > {trace}.tmp && mv {trace}.tmp {trace}" }, null, Path.GetTempPath ());
-for (int i = 0; i < 250 && !File.Exists (trace); i++)
-	Thread.Sleep (20);
-Console.WriteLine ($"Trace {trace}: {File.ReadAllText (trace).Trim ()}");
+var process = Shizuku.NewProcess (new [] { "/bin/sh", "-c", "echo \"ran as uid $(id -u) in $PWD\"" }, null, Path.GetTempPath ());
+process.WaitFor ();
+Console.WriteLine ($"Process exited with {process.ExitValue ()}, printed: {new StreamReader (process.InputStream).ReadToEnd ().Trim ()}");

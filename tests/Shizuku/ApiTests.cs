@@ -170,12 +170,19 @@ namespace Tests.Shizuku
 			Deliver ();
 			var dir = Directory.CreateTempSubdirectory ().FullName;
 
-			var process = ShizukuApi.NewProcess (new [] { "/bin/sh", "-c", "pwd > trace.tmp; echo \"$WHO\" >> trace.tmp; mv trace.tmp trace" }, new [] { "WHO=shizuku ✓" }, dir);
+			var process = ShizukuApi.NewProcess (new [] { "/bin/sh", "-c", "read line; pwd; echo \"$WHO $line\"; echo oops >&2; exit 3" }, new [] { "WHO=shizuku ✓" }, dir);
 
 			Assert.IsType<ShizukuRemoteProcess> (process);
-			var trace = Path.Combine (dir, "trace");
-			Until (() => File.Exists (trace));
-			Assert.Equal (dir + "\nshizuku ✓\n", File.ReadAllText (trace));
+			Assert.Throws<Java.Lang.IllegalThreadStateException> (() => process.ExitValue ());
+			using (var input = process.OutputStream)
+				input.Write ("héllo\n"u8);
+			Assert.Equal (dir + "\nshizuku ✓ héllo\n", new StreamReader (process.InputStream).ReadToEnd ());
+			Assert.Equal ("oops\n", new StreamReader (process.ErrorStream).ReadToEnd ());
+			Assert.Equal ((3, 3), (process.WaitFor (), process.ExitValue ()));
+
+			var sleeping = ShizukuApi.NewProcess (new [] { "sleep", "30" }, null, null);
+			sleeping.Destroy ();
+			Assert.NotEqual (0, sleeping.WaitFor ());
 		}
 
 		[Fact]

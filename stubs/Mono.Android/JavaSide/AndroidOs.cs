@@ -1,5 +1,5 @@
 // Stand-in for the Java side of android.os.Binder, Parcel, Bundle and ParcelFileDescriptor and of
-// java.io.FileDescriptor: written from the calls the bindings make.
+// java.io.FileDescriptor, InputStream and OutputStream: written from the calls the bindings make.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -122,6 +122,9 @@ namespace JavaSide
 			classes ["android/os/ParcelFileDescriptor"] = () => new JavaClass ("android/os/ParcelFileDescriptor", Vm.FindClass (obj), Vm.FindClass ("android/os/Parcelable"));
 			classes ["java/io/FileDescriptor"] = () => new JavaClass ("java/io/FileDescriptor", Vm.FindClass (obj))
 				.Method ("<init>.()V", (self, a) => null);
+			// A stream object holds the device's stream, as a descriptor does.
+			classes ["java/io/InputStream"] = () => new JavaClass ("java/io/InputStream", Vm.FindClass (obj));
+			classes ["java/io/OutputStream"] = () => new JavaClass ("java/io/OutputStream", Vm.FindClass (obj));
 			classes ["android/os/Binder"] = () => new JavaClass ("android/os/Binder", Vm.FindClass (obj), Vm.FindClass ("android/os/IBinder"))
 				.Method ("<init>.()V", (self, a) => self.State = new BinderState ())
 				.Method ("attachInterface.(Landroid/os/IInterface;Ljava/lang/String;)V", (self, a) => {

@@ -219,7 +219,19 @@ namespace JavaSide
 				return cls;
 			};
 
-			classes ["lorvavel/shizuku/ShizukuRemoteProcess"] = () => new JavaClass ("lorvavel/shizuku/ShizukuRemoteProcess", Vm.FindClass ("java/lang/Object"));
+			// A java.lang.Process whose calls go to the service's IRemoteProcess; its streams are
+			// those of the remote's descriptors.
+			classes ["lorvavel/shizuku/ShizukuRemoteProcess"] = () => {
+				object Remote (JavaObject self, string key) => ((JavaObject) self.Fields ["remote"]).Call (key);
+				JavaObject Stream (JavaObject self, string cls, string key) => new JavaObject (Vm.FindClass (cls)) { State = (Remote (self, key) as JavaObject)?.State };
+				return new JavaClass ("lorvavel/shizuku/ShizukuRemoteProcess", Vm.FindClass ("java/lang/Process"))
+					.Method ("waitFor.()I", (self, a) => Remote (self, "waitFor.()I"))
+					.Method ("exitValue.()I", (self, a) => Remote (self, "exitValue.()I"))
+					.Method ("destroy.()V", (self, a) => Remote (self, "destroy.()V"))
+					.Method ("getInputStream.()Ljava/io/InputStream;", (self, a) => Stream (self, "java/io/InputStream", "getInputStream.()Landroid/os/ParcelFileDescriptor;"))
+					.Method ("getOutputStream.()Ljava/io/OutputStream;", (self, a) => Stream (self, "java/io/OutputStream", "getOutputStream.()Landroid/os/ParcelFileDescriptor;"))
+					.Method ("getErrorStream.()Ljava/io/InputStream;", (self, a) => Stream (self, "java/io/InputStream", "getErrorStream.()Landroid/os/ParcelFileDescriptor;"));
+			};
 
 			// Every transaction goes through the service; the rest is the original binder's.
 			classes ["lorvavel/shizuku/ShizukuBinderWrapper"] = () => {

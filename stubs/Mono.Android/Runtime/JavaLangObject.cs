@@ -106,6 +106,35 @@ namespace Java.Lang
 		}
 	}
 
+	/// <summary>A process of the Java side: each member calls the object's Java class. A stream
+	/// comes back as the .NET stream that the Java stream object holds.</summary>
+	[Register ("java/lang/Process", DoNotGenerateAcw = true)]
+	public abstract unsafe class Process : Object
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Process", typeof (Process));
+
+		public override JniPeerMembers JniPeerMembers => _members;
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected override Type ThresholdType => _members.ManagedPeerType;
+
+		protected Process (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public int WaitFor () => _members.InstanceMethods.InvokeVirtualInt32Method ("waitFor.()I", this, null);
+		public int ExitValue () => _members.InstanceMethods.InvokeVirtualInt32Method ("exitValue.()I", this, null);
+		public void Destroy () => _members.InstanceMethods.InvokeVirtualVoidMethod ("destroy.()V", this, null);
+		public System.IO.Stream InputStream => Stream ("getInputStream.()Ljava/io/InputStream;");
+		public System.IO.Stream OutputStream => Stream ("getOutputStream.()Ljava/io/OutputStream;");
+		public System.IO.Stream ErrorStream => Stream ("getErrorStream.()Ljava/io/InputStream;");
+
+		System.IO.Stream Stream (string key)
+		{
+			var r = _members.InstanceMethods.InvokeVirtualObjectMethod (key, this, null);
+			var stream = Vm.Deref (r.Handle)?.State as System.IO.Stream;
+			JNIEnv.DeleteLocalRef (r.Handle);
+			return stream;
+		}
+	}
+
 	public class Throwable : System.Exception
 	{
 		public Throwable (string message) : base (message) { }

@@ -8,7 +8,7 @@ namespace Lorvavel.Shizuku
 	/// The Java process that Shizuku.NewProcess returns, running on the service side.
 	/// </summary>
 	[Register ("lorvavel/shizuku/ShizukuRemoteProcess", DoNotGenerateAcw=true)]
-	public class ShizukuRemoteProcess : global::Java.Lang.Object {
+	public class ShizukuRemoteProcess : global::Java.Lang.Process {
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("lorvavel/shizuku/ShizukuRemoteProcess", typeof (ShizukuRemoteProcess));
 
