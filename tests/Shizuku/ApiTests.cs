@@ -91,6 +91,11 @@ namespace Tests.Shizuku
 				Assert.True (ShizukuApi.RemoveBinderReceivedListener (sticky));
 				Assert.False (ShizukuApi.RemoveBinderReceivedListener (sticky));
 
+				var restarted = Deliver ();
+				ShizukuServiceStub.AsInterface (device.Binder).Exit ();
+				Assert.Equal (0, dead);
+				Assert.Same (restarted.Binder, ShizukuApi.Binder);
+
 				ShizukuApi.Exit ();
 				Assert.Equal (1, dead);
 				Assert.False (ShizukuApi.PingBinder ());
@@ -99,7 +104,7 @@ namespace Tests.Shizuku
 
 				shizuku.BinderReceived -= onReceived;
 				Deliver ();
-				Assert.Equal ((1, 2, 1), (received, plain.Count, sticky.Count));
+				Assert.Equal ((2, 3, 1), (received, plain.Count, sticky.Count));
 			} finally {
 				shizuku.BinderReceived -= onReceived;
 				shizuku.BinderDead -= onDead;
@@ -293,6 +298,10 @@ namespace Tests.Shizuku
 			var device = Deliver ();
 			var listener = new ReceivedListener ();
 			ShizukuApi.AddBinderReceivedListener (listener);
+			var shizuku = new ShizukuApi ();
+			int results = 0;
+			EventHandler<ShizukuApi.RequestPermissionResultEventArgs> onResult = (s, e) => results++;
+			shizuku.RequestPermissionResult += onResult;
 			try {
 				ShizukuProvider.SetIsProviderProcess (true);
 				ShizukuProvider.RequestBinderForNonProviderProcess (Android.App.Application.Context);
@@ -301,7 +310,10 @@ namespace Tests.Shizuku
 				ShizukuProvider.RequestBinderForNonProviderProcess (Android.App.Application.Context);
 				Assert.Equal (1, listener.Count);
 				Assert.Same (device.Binder, ShizukuApi.Binder);
+				ShizukuApi.RequestPermission (5);
+				Assert.Equal (1, results);
 			} finally {
+				shizuku.RequestPermissionResult -= onResult;
 				ShizukuApi.RemoveBinderReceivedListener (listener);
 				ShizukuProvider.SetIsProviderProcess (true);
 			}

@@ -85,7 +85,6 @@ namespace Android.Content
 		public const string ActionMain = "android.intent.action.MAIN";
 		public Intent (string action) { Action = action; }
 		public string Action { get; }
-		public string Package { get; set; }
 		public ComponentName Component { get; set; }
 	}
 
@@ -181,7 +180,7 @@ namespace Android.Content.PM
 			var app = Device.Packages.FirstOrDefault (p => p.PackageName == packageName)?.ApplicationInfo;
 			if (app?.LauncherActivity == null)
 				return null;
-			return new Intent (Intent.ActionMain) { Package = packageName, Component = new ComponentName (packageName, app.LauncherActivity) };
+			return new Intent (Intent.ActionMain) { Component = new ComponentName (packageName, app.LauncherActivity) };
 		}
 
 		/// <summary>Reads an archive: a zip whose AndroidManifest.xml names the package, its

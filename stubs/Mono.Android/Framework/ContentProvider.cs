@@ -2,7 +2,6 @@
 // ServiceConnection: bound as the real ones are, so the Java side calls a provider's and a
 // connection's managed overrides through their connectors.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 using Java.Interop;
 using StandIn;
@@ -10,12 +9,7 @@ using StandIn;
 namespace Android.Content
 {
 	[Register ("android/content/ContentValues", DoNotGenerateAcw = true)]
-	public sealed class ContentValues : Java.Lang.Object
-	{
-		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
-		public void Put (string key, string value) => values [key] = value;
-		public string GetAsString (string key) => values.TryGetValue (key, out var v) ? v?.ToString () : null;
-	}
+	public sealed class ContentValues : Java.Lang.Object { }
 
 	[Register ("android/content/ContentProvider", DoNotGenerateAcw = true)]
 	public abstract class ContentProvider : Java.Lang.Object

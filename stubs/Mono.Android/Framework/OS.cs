@@ -93,9 +93,6 @@ namespace Android.OS
 		public IInterface QueryLocalInterface (string descriptor)
 			=> GetObject<IInterface> (Vm.NewRef (Java ("queryLocalInterface.(Ljava/lang/String;)Landroid/os/IInterface;", new JavaString (descriptor)) as JavaObject), JniHandleOwnership.TransferLocalRef);
 
-		public void AttachInterface (IInterface owner, string descriptor)
-			=> Java ("attachInterface.(Landroid/os/IInterface;Ljava/lang/String;)V", Vm.Deref (owner), new JavaString (descriptor));
-
 		public bool Transact (int code, Parcel data, Parcel reply, [GeneratedEnum] TransactionFlags flags)
 			=> (bool) Java ("transact.(ILandroid/os/Parcel;Landroid/os/Parcel;I)Z", code, Vm.Deref (data), Vm.Deref (reply), (int) flags);
 
@@ -149,23 +146,10 @@ namespace Android.OS
 
 		ParcelData Data => (ParcelData) Vm.Deref (Handle).State;
 
-		public void Recycle () => Data.Values.Clear ();
-		public int DataPosition () => Data.Position;
 		public void SetDataPosition (int pos) => Data.Position = pos;
-		public int DataSize () => Data.Values.Count;
 
-		public void WriteInterfaceToken (string interfaceName) => Data.Write (interfaceName);
-		public void EnforceInterface (string interfaceName) => Data.Enforce (interfaceName);
-		public void WriteInt (int val) => Data.Write (val);
-		public int ReadInt () => (int) (Data.Read () ?? 0);
-		public void WriteLong (long val) => Data.Write (val);
-		public long ReadLong () => (long) (Data.Read () ?? 0L);
 		public void WriteString (string val) => Data.Write (val);
 		public string ReadString () => (string) Data.Read ();
-		public void WriteStrongBinder (IBinder val) => Data.Write (Vm.Deref (val));
-		public IBinder ReadStrongBinder () => GetObject<IBinder> (Vm.NewRef ((JavaObject) Data.Read ()), JniHandleOwnership.TransferLocalRef);
-		public void WriteNoException () => Data.Write (null);
-		public void ReadException () => Data.ReadException ();
 	}
 
 	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
@@ -179,15 +163,11 @@ namespace Android.OS
 		object Get (string key) { lock (Map) return Map.TryGetValue (key, out var v) ? v : null; }
 		void Put (string key, object value) { lock (Map) Map [key] = value; }
 
-		public bool ContainsKey (string key) { lock (Map) return Map.ContainsKey (key); }
 		public int GetInt (string key, int defaultValue = 0) => Get (key) is int v ? v : defaultValue;
 		public void PutInt (string key, int value) => Put (key, value);
 		public bool GetBoolean (string key, bool defaultValue = false) => Get (key) is bool v ? v : defaultValue;
 		public void PutBoolean (string key, bool value) => Put (key, value);
-		public string GetString (string key) => Get (key) as string;
 		public void PutString (string key, string value) => Put (key, value);
-		public IBinder GetBinder (string key) => GetObject<IBinder> (Vm.NewRef (Get (key) as JavaObject), JniHandleOwnership.TransferLocalRef);
-		public void PutBinder (string key, IBinder value) => Put (key, Vm.Deref (value));
 	}
 
 	/// <summary>A stream of the device, such as a process's standard input or output.</summary>

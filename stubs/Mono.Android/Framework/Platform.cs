@@ -62,7 +62,7 @@ namespace Android.Net
 
 namespace Android.OS
 {
-	public enum BuildVersionCodes { Kitkat = 19, Lollipop = 21, Q = 29, Tiramisu = 33 }
+	public enum BuildVersionCodes { Kitkat = 19, Tiramisu = 33 }
 
 	public static class Build
 	{
@@ -168,7 +168,6 @@ namespace Android.Database
 		}
 
 		public void Close () => closed = true;
-		public bool IsClosed => closed;
 
 		void Check ()
 		{
@@ -182,8 +181,7 @@ namespace Android.Views
 {
 	public class View : Java.Lang.Object
 	{
-		public View (Content.Context context) { Context = context; }
-		public Content.Context Context { get; }
+		public View (Content.Context context) { }
 	}
 }
 
@@ -211,7 +209,6 @@ namespace Android.Widget
 	{
 		public ImageView (Content.Context context) : base (context) { }
 		public Graphics.Drawables.Drawable Drawable { get; private set; }
-		public void SetImageDrawable (Graphics.Drawables.Drawable drawable) => Drawable = drawable;
 		public void SetImageBitmap (Graphics.Bitmap bm) => Drawable = new Graphics.Drawables.BitmapDrawable (bm);
 	}
 }

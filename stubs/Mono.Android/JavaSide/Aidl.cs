@@ -2,8 +2,8 @@
 // interfaces: the interface, its Stub (a Binder that decodes a transaction and calls the method on
 // itself), the Stub's Proxy (encodes a call into a transaction on a binder with no local
 // interface) and its Default (every method answers the default value). Written from the
-// binding's calls; transaction codes follow the order of the methods below, from 2 on (1 is the
-// service's remote transact).
+// binding's calls; transaction codes follow the order of the methods below, which is the order the
+// binding's interfaces declare them in, from 2 on (1 is the service's remote transact).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,21 +18,19 @@ namespace JavaSide
 
 		static readonly Dictionary<string, string []> interfaces = new Dictionary<string, string []> {
 			["moe/shizuku/server/IShizukuService"] = new [] {
-				"getVersion.()I", "getUid.()I", "checkPermission.(Ljava/lang/String;)I",
-				"newProcess.([Ljava/lang/String;[Ljava/lang/String;Ljava/lang/String;)Lmoe/shizuku/server/IRemoteProcess;",
-				"getSELinuxContext.()Ljava/lang/String;", "getSystemProperty.(Ljava/lang/String;Ljava/lang/String;)Ljava/lang/String;",
-				"setSystemProperty.(Ljava/lang/String;Ljava/lang/String;)V",
+				"getSELinuxContext.()Ljava/lang/String;", "getUid.()I", "getVersion.()I",
 				"addUserService.(Lmoe/shizuku/server/IShizukuServiceConnection;Landroid/os/Bundle;)I",
-				"removeUserService.(Lmoe/shizuku/server/IShizukuServiceConnection;Landroid/os/Bundle;)I",
-				"requestPermission.(I)V", "checkSelfPermission.()Z", "shouldShowRequestPermissionRationale.()Z",
-				"attachApplication.(Lmoe/shizuku/server/IShizukuApplication;Ljava/lang/String;)V", "exit.()V",
-				"attachUserService.(Landroid/os/IBinder;Landroid/os/Bundle;)V", "dispatchPackageChanged.(Landroid/content/Intent;)V",
-				"isHidden.(I)Z", "dispatchPermissionConfirmationResult.(IIILandroid/os/Bundle;)V",
-				"getFlagsForUid.(II)I", "updateFlagsForUid.(III)V",
+				"attachApplication.(Lmoe/shizuku/server/IShizukuApplication;Ljava/lang/String;)V",
+				"attachUserService.(Landroid/os/IBinder;Landroid/os/Bundle;)V", "checkPermission.(Ljava/lang/String;)I", "checkSelfPermission.()Z",
+				"dispatchPackageChanged.(Landroid/content/Intent;)V", "dispatchPermissionConfirmationResult.(IIILandroid/os/Bundle;)V", "exit.()V",
+				"getFlagsForUid.(II)I", "getSystemProperty.(Ljava/lang/String;Ljava/lang/String;)Ljava/lang/String;", "isHidden.(I)Z",
+				"newProcess.([Ljava/lang/String;[Ljava/lang/String;Ljava/lang/String;)Lmoe/shizuku/server/IRemoteProcess;",
+				"removeUserService.(Lmoe/shizuku/server/IShizukuServiceConnection;Landroid/os/Bundle;)I", "requestPermission.(I)V",
+				"setSystemProperty.(Ljava/lang/String;Ljava/lang/String;)V", "shouldShowRequestPermissionRationale.()Z", "updateFlagsForUid.(III)V",
 			},
 			["moe/shizuku/server/IRemoteProcess"] = new [] {
-				"getOutputStream.()Landroid/os/ParcelFileDescriptor;", "getInputStream.()Landroid/os/ParcelFileDescriptor;",
-				"getErrorStream.()Landroid/os/ParcelFileDescriptor;", "waitFor.()I", "exitValue.()I", "destroy.()V", "alive.()Z",
+				"getErrorStream.()Landroid/os/ParcelFileDescriptor;", "getInputStream.()Landroid/os/ParcelFileDescriptor;",
+				"getOutputStream.()Landroid/os/ParcelFileDescriptor;", "alive.()Z", "destroy.()V", "exitValue.()I", "waitFor.()I",
 				"waitForTimeout.(JLjava/lang/String;)Z",
 			},
 			["moe/shizuku/server/IShizukuApplication"] = new [] {

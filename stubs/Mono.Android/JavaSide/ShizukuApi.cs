@@ -27,20 +27,20 @@ namespace JavaSide
 		sealed class State
 		{
 			public JavaObject Binder, Service, Application, DeathRecipient;
-			public bool Ready, Granted;
+			public bool Ready;
 			public int PatchVersion;
 			public readonly List<JavaObject> ReceivedListeners = new List<JavaObject> ();
 			public readonly List<JavaObject> DeadListeners = new List<JavaObject> ();
 			public readonly List<JavaObject> ResultListeners = new List<JavaObject> ();
 			public readonly Dictionary<JavaObject, JavaObject> Connections = new Dictionary<JavaObject, JavaObject> ();
-			public bool ProviderProcess = true, MultiProcess, SuiEnabled = true;
+			public bool ProviderProcess = true;
 			public readonly List<JavaObject> Providers = new List<JavaObject> ();
 		}
 
 		static readonly State state = new State ();
 
 		static JavaObject RequireService ()
-			=> state.Service ?? throw new Java.Lang.IllegalStateException ("binder haven't been received");
+			=> state.Service ?? throw new Java.Lang.IllegalStateException ("No service binder yet: the host has not handed it to this process");
 
 		static void Notify (List<JavaObject> listeners, string key, params object [] args)
 		{
@@ -68,9 +68,11 @@ namespace JavaSide
 		{
 			if (binder == null || binder == state.Binder)
 				return;
+			// The death recipient moves from the binder held before to the new one.
+			state.DeathRecipient ??= Vm.New ("lorvavel/shizuku/Shizuku$DeathRecipient");
+			state.Binder?.Call ("unlinkToDeath.(Landroid/os/IBinder$DeathRecipient;I)Z", state.DeathRecipient, 0);
 			state.Binder = binder;
 			state.Service = (JavaObject) Vm.CallStatic (Vm.FindClass (Service + "$Stub"), $"asInterface.(Landroid/os/IBinder;)L{Service};", binder);
-			state.DeathRecipient ??= Vm.New ("lorvavel/shizuku/Shizuku$DeathRecipient");
 			binder.Call ("linkToDeath.(Landroid/os/IBinder$DeathRecipient;I)V", state.DeathRecipient, 0);
 			state.Application ??= Vm.New ("lorvavel/shizuku/Shizuku$Application");
 			state.Service.Call ("attachApplication.(Lmoe/shizuku/server/IShizukuApplication;Ljava/lang/String;)V", state.Application, packageName == null ? null : new JavaString (packageName));
@@ -180,12 +182,11 @@ namespace JavaSide
 			classes ["lorvavel/shizuku/Shizuku$Application"] = () => new JavaClass ("lorvavel/shizuku/Shizuku$Application", Vm.FindClass ("moe/shizuku/server/IShizukuApplication$Stub"))
 				.Method ("bindApplication.(Landroid/os/Bundle;)V", (self, a) => {
 					state.PatchVersion = BundleData.Get (a [0], "shizuku:attach-reply-patch-version") as int? ?? 0;
-					state.Granted = BundleData.Get (a [0], "shizuku:attach-reply-permission-granted") as bool? ?? false;
 					return null;
 				})
 				.Method ("dispatchRequestPermissionResult.(ILandroid/os/Bundle;)V", (self, a) => {
-					state.Granted = BundleData.Get (a [1], "shizuku:request-permission-reply-allowed") as bool? ?? false;
-					Notify (state.ResultListeners, "onRequestPermissionResult.(II)V", a [0], state.Granted ? 0 : -1);
+					var granted = BundleData.Get (a [1], "shizuku:request-permission-reply-allowed") as bool? ?? false;
+					Notify (state.ResultListeners, "onRequestPermissionResult.(II)V", a [0], granted ? 0 : -1);
 					return null;
 				})
 				.Method ("showPermissionConfirmation.(IILjava/lang/String;I)V", (self, a) => null);
@@ -271,10 +272,11 @@ namespace JavaSide
 						return BundleData.New ((ProviderBinderKey, Container (state.Binder)));
 					return BundleData.New ();
 				})
-				.Static ("enableMultiProcessSupport.(Z)V", (self, a) => { state.MultiProcess = true; state.ProviderProcess = (bool) a [0]; return null; })
+				.Static ("enableMultiProcessSupport.(Z)V", (self, a) => { state.ProviderProcess = (bool) a [0]; return null; })
 				.Static ("setIsProviderProcess.(Z)V", (self, a) => { state.ProviderProcess = (bool) a [0]; return null; })
-				.Static ("disableAutomaticSuiInitialization.()V", (self, a) => { state.SuiEnabled = false; return null; })
-				// A process without the provider asks the provider's for the binder it holds.
+				.Static ("disableAutomaticSuiInitialization.()V", (self, a) => null)
+				// A process without the provider asks the provider's for the binder it holds; the
+				// binder this process holds already is not taken over again.
 				.Static ("requestBinderForNonProviderProcess.(Landroid/content/Context;)V", (self, a) => {
 					if (state.ProviderProcess)
 						return null;
@@ -283,7 +285,8 @@ namespace JavaSide
 						provider = state.Providers.LastOrDefault ();
 					var reply = provider?.Call ("call.(Ljava/lang/String;Ljava/lang/String;Landroid/os/Bundle;)Landroid/os/Bundle;", new JavaString ("getBinder"), null, null);
 					if (BundleData.Get (reply, ProviderBinderKey) is JavaObject container) {
-						state.Binder = null;
+						if (container.Fields ["binder"] == state.Binder)
+							Notify (state.ReceivedListeners, "onBinderReceived.()V");
 						OnBinderReceived ((JavaObject) container.Fields ["binder"], ((a [0] as JavaObject)?.Peer as Android.Content.Context)?.PackageName);
 					}
 					return null;
