@@ -27,7 +27,6 @@ namespace JavaSide
 		sealed class State
 		{
 			public JavaObject Binder, Service, Application, DeathRecipient;
-			public bool Ready;
 			public int PatchVersion;
 			public readonly List<JavaObject> ReceivedListeners = new List<JavaObject> ();
 			public readonly List<JavaObject> DeadListeners = new List<JavaObject> ();
@@ -76,7 +75,6 @@ namespace JavaSide
 			binder.Call ("linkToDeath.(Landroid/os/IBinder$DeathRecipient;I)V", state.DeathRecipient, 0);
 			state.Application ??= Vm.New ("lorvavel/shizuku/Shizuku$Application");
 			state.Service.Call ("attachApplication.(Lmoe/shizuku/server/IShizukuApplication;Ljava/lang/String;)V", state.Application, packageName == null ? null : new JavaString (packageName));
-			state.Ready = true;
 			Notify (state.ReceivedListeners, "onBinderReceived.()V");
 		}
 
@@ -151,7 +149,7 @@ namespace JavaSide
 			.Static ($"addBinderReceivedListener.({Received})V", (self, a) => Add (state.ReceivedListeners, a [0]))
 			.Static ($"addBinderReceivedListenerSticky.({Received})V", (self, a) => {
 				Add (state.ReceivedListeners, a [0]);
-				if (state.Ready && state.Binder != null)
+				if (state.Binder != null)
 					((JavaObject) a [0]).Call ("onBinderReceived.()V");
 				return null;
 			})
@@ -196,7 +194,6 @@ namespace JavaSide
 				.Method ("binderDied.()V", (self, a) => {
 					state.Binder = null;
 					state.Service = null;
-					state.Ready = false;
 					Notify (state.DeadListeners, "onBinderDead.()V");
 					return null;
 				});
@@ -287,7 +284,8 @@ namespace JavaSide
 					if (BundleData.Get (reply, ProviderBinderKey) is JavaObject container) {
 						if (container.Fields ["binder"] == state.Binder)
 							Notify (state.ReceivedListeners, "onBinderReceived.()V");
-						OnBinderReceived ((JavaObject) container.Fields ["binder"], ((a [0] as JavaObject)?.Peer as Android.Content.Context)?.PackageName);
+						else
+							OnBinderReceived ((JavaObject) container.Fields ["binder"], ((a [0] as JavaObject)?.Peer as Android.Content.Context)?.PackageName);
 					}
 					return null;
 				})
