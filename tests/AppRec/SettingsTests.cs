@@ -50,6 +50,7 @@ namespace Tests.AppRec
 
 			using var db = new Database ();
 			Assert.Single (db.Connection.Table<Setting> ().Where (x => x.Name == "DisableUpdateTime").ToList ());
+			Assert.Single (db.Connection.Table<Setting> ().Where (x => x.Name == "ExecType").ToList ());
 			Assert.Equal (2, SettingHelper.DisableUpdateTime);
 		}
 

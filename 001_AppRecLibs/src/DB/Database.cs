@@ -42,8 +42,8 @@ namespace AppRec.Libs.DB
         }
 
         /// <summary>
-        /// Probes all three tables; on success it also inserts an ExecType setting row, so each
-        /// successful open adds another such row.
+        /// Probes all three tables; on success it also inserts an ExecType setting row when there is
+        /// none yet.
         /// </summary>
         private bool HasTable()
         {
@@ -52,7 +52,8 @@ namespace AppRec.Libs.DB
                 Connection.Table<Setting>().FirstOrDefault();
                 Connection.Table<AppItem>().FirstOrDefault();
                 Connection.Table<ApplicationInfo>().FirstOrDefault();
-                Connection.Insert(new Setting { Name = nameof(Libs.Models.ExecType) , Value = ((int)ExecType.Shizuku).ToString() });
+                if (Connection.Table<Setting>().FirstOrDefault(x => x.Name == nameof(Libs.Models.ExecType)) == null)
+                    Connection.Insert(new Setting { Name = nameof(Libs.Models.ExecType) , Value = ((int)ExecType.Shizuku).ToString() });
                 return true;
             }
             catch { }
