@@ -126,9 +126,8 @@ namespace AppRec.Libs.Extensions
                         {
                             int rid = 0;
 
-                            // Buffer is capped at 1 MiB; a stream reporting a smaller length gets
-                            // a smaller buffer.
-                            var buffer = new byte[Java.Lang.Math.Min(input.Length, 1024 * 1024)];
+                            // A 1 MiB buffer: a content input stream reports no length.
+                            var buffer = new byte[1024 * 1024];
                             while ((rid = input.Read(buffer)) > 0) output.Write(buffer, 0, rid);
 
                             // Returning here still runs the finally block, which measures and

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.IO.Pipelines;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
@@ -129,11 +130,12 @@ namespace Android.Content
 			return cursor;
 		}
 
+		/// <summary>A Java InputStream as .NET sees it: read only, with no length and no seeking.</summary>
 		public Stream OpenInputStream (Uri uri)
 		{
 			lock (Device.Files)
 				if (Device.Files.TryGetValue (uri.ToString (), out var bytes))
-					return new MemoryStream (bytes, false);
+					return PipeReader.Create (new MemoryStream (bytes, false)).AsStream ();
 			throw new Java.IO.FileNotFoundException ("No content provider: " + uri);
 		}
 	}

@@ -157,11 +157,6 @@ namespace Java.Lang
 	{
 		public static long CurrentTimeMillis () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
 	}
-
-	public static class Math
-	{
-		public static long Min (long a, long b) => System.Math.Min (a, b);
-	}
 }
 
 namespace Java.IO
