@@ -33,13 +33,14 @@ namespace Tests.AppRec
 			return bitmap;
 		}
 
-		static void LoadAndWait ()
+		static void LoadAndWait (Action whileRefreshing = null)
 		{
 			using var done = new ManualResetEventSlim ();
 			CallbackObject callback = sender => done.Set ();
 			AppManager.Instance.Callback += callback;
 			try {
 				Assert.True (AppManager.Instance.Load ());
+				whileRefreshing?.Invoke ();
 				Assert.True (done.Wait (TimeSpan.FromSeconds (30)));
 			} finally {
 				AppManager.Instance.Callback -= callback;
@@ -73,7 +74,12 @@ namespace Tests.AppRec
 			Device.Packages.Single (p => p.PackageName == "com.example.browser").LongVersionCode = 13;
 			Device.Packages.Single (p => p.PackageName == "com.example.browser").ApplicationInfo.Enabled = false;
 
-			LoadAndWait ();
+			// A reader that holds the list keeps the background refresh from changing it meanwhile.
+			LoadAndWait (() => {
+				lock (AppManager.Instance.Apps)
+					foreach (var app in AppManager.Instance.Apps)
+						Thread.Sleep (200);
+			});
 
 			var after = AppManager.Instance.Apps.Single (a => a.PackageName == "com.example.browser");
 			Assert.Equal (3, AppManager.Instance.Apps.Count);

@@ -26,6 +26,9 @@ public sealed class AppManager
 	}
 
 	private Android.Content.Context Context { get; }
+	/// <summary>
+	/// Load and its background refresh change the list while holding it; a reader locks it too.
+	/// </summary>
 	public List<AppItem> Apps { get; }
 
 	private AppManager()
@@ -61,14 +64,17 @@ public sealed class AppManager
 	{
 		try
 		{
-			Apps.Clear();
-			using var db = new Database();
-			var tempApps = db.Connection.Table<AppItem>().ToList();
-			foreach (var app in tempApps)
+			lock (Apps)
 			{
-				Apps.Add(app);
+				Apps.Clear();
+				using var db = new Database();
+				var tempApps = db.Connection.Table<AppItem>().ToList();
+				foreach (var app in tempApps)
+				{
+					Apps.Add(app);
+				}
+				OrderResult();
 			}
-			OrderResult();
 			return true;
 		}
 		catch (Exception e)
@@ -82,7 +88,8 @@ public sealed class AppManager
 			// thread after the refresh, so Load returns before the list is refreshed.
 			Task.Factory.StartNew(() =>
 			{
-				UpdateList();
+				lock (Apps)
+					UpdateList();
 				Callback?.Invoke(this);
 			});
 		}
