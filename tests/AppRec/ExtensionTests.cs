@@ -75,6 +75,7 @@ namespace Tests.AppRec
 			Assert.Equal (Device.ExternalStorage + "/Download/a.apk", context.GetFilePath (Uri.Parse ("content://com.android.externalstorage.documents/document/primary%3ADownload%2Fa.apk")));
 			Assert.Equal ("", context.GetFilePath (Uri.Parse ("content://com.android.externalstorage.documents/document/1A2B-3C4D%3Aa.apk")));
 			Assert.Equal ("/sdcard/Download/d.apk", context.GetFilePath (Uri.Parse ("content://com.android.providers.downloads.documents/document/42")));
+			Assert.Equal ("", context.GetFilePath (Uri.Parse ("content://com.android.providers.downloads.documents/document/msf%3A42")));
 			Assert.Equal ("/sdcard/DCIM/7.png", context.GetFilePath (Uri.Parse ("content://com.android.providers.media.documents/document/image%3A7")));
 			Assert.Equal ("/sdcard/9.txt", context.GetFilePath (Uri.Parse ("content://com.android.providers.media.documents/document/other%3A9")));
 			Assert.Equal ("/data/a.apk", context.GetFilePath (Uri.Parse ("content://com.example.files/a.apk")));

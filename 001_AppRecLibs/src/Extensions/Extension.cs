@@ -179,10 +179,14 @@ namespace AppRec.Libs.Extensions
                 // DownloadsProvider
                 else if (uri.IsDownloadsDocument())
                 {
+                    // Only numeric ids name a public download row; others (e.g. "msf:12") return an
+                    // empty string.
                     var id = DocumentsContract.GetDocumentId(uri);
+                    if (!long.TryParse(id, out var rowId))
+                        return string.Empty;
                     var contentUri = ContentUris.WithAppendedId(
                              Uri.Parse("content://downloads/public_downloads"),
-                            long.Parse(id));
+                            rowId);
                     return GetDataColumn(context, contentUri, null, null);
                 }
                 // MediaProvider
