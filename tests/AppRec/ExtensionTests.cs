@@ -145,12 +145,10 @@ namespace Tests.AppRec
 		public void LanguageChoiceIsStoredThenApplied ()
 		{
 			context.SetLanguage (1);
-			context.SetLanguage ();
-			Assert.Equal ("zh", context.Resources.Configuration.Locale.ToString ());
+			Assert.Equal ("zh", context.SetLanguage ().Resources.Configuration.Locale.ToString ());
 
 			context.SetLanguage (0);
-			context.SetLanguage ();
-			Assert.Equal ("en_US", context.Resources.Configuration.Locale.ToString ());
+			Assert.Equal ("en_US", context.SetLanguage ().Resources.Configuration.Locale.ToString ());
 		}
 
 		[Fact]

@@ -281,7 +281,11 @@ namespace AppRec.Libs.Extensions
             }
         }
 
-        public static void SetLanguage(this Context context)
+        /// <summary>
+        /// Returns a context whose resources use the stored language choice; an activity attaches
+        /// it as its base context.
+        /// </summary>
+        public static Context SetLanguage(this Context context)
         {
             // Values other than 0 or 1 leave the current locale unchanged.
             var value = context.GetSharedPreferences("language", FileCreationMode.Private).GetInt("language", 0);
@@ -297,9 +301,7 @@ namespace AppRec.Libs.Extensions
                     break;
             }
 
-            // The context returned here is dropped, so only the in-place change to the shared
-            // configuration object remains.
-            context.CreateConfigurationContext(configuration);
+            return context.CreateConfigurationContext(configuration);
         }
 
         public static bool OpenApp(this Context context, AppItem appItem)
