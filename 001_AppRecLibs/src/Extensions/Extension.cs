@@ -102,10 +102,11 @@ namespace AppRec.Libs.Extensions
         public static PackageInfo GetPackageInfo(this Context context, Uri contentUri, ref long size)
         {
             var filepath = string.Empty;
+            ICursor cursor = null;
             try
             {
                 var projection = new string[] { "_id", "title", "_size", "date_added", "_display_name" };
-                var cursor = context.ContentResolver.Query(contentUri, projection, null, null, null);
+                cursor = context.ContentResolver.Query(contentUri, projection, null, null, null);
                 if (cursor != null)
                 {
                     cursor.MoveToFirst();
@@ -143,6 +144,7 @@ namespace AppRec.Libs.Extensions
             }
             finally
             {
+                cursor?.Close();
                 // filepath is set before the copy starts, so a copy that fails midway is deleted
                 // too. When no copy was started, filepath is empty and the length and delete calls
                 // act on that empty path; any error there is ignored.
